@@ -1,0 +1,6 @@
+#pragma warning disable CA1416
+
+namespace FlacDrop;
+
+public partial class App : global::System.Windows.Application {
+}
