@@ -105,6 +105,13 @@ public partial class MainWindow
             return;
         }
 
+        // One conversion at a time: all runs share the static results in Models.FileResults.
+        if (worker?.IsBusy == true)
+        {
+            MessageBox.Show("A conversion is still running!");
+            return;
+        }
+
         // Dropped items can be files or folders. Folders are expanded below.
         string[] data = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 
@@ -113,8 +120,8 @@ public partial class MainWindow
         int done = 0;
         double totalNumberOfItems = 0;
         // This starts longer than any real directory, so the first dropped item always replaces
-        // it. In the end it holds the shortest parent directory, which is where the error log is
-        // written.
+        // it. In the end it holds the shortest parent directory, or a dropped drive itself, which is
+        // where the error log is written.
         string shortestPath = new('a', 4096);
 
         Dispatcher.Invoke(() =>
@@ -132,9 +139,9 @@ public partial class MainWindow
         for (int i = 0; i < data.Length; i++)
         {
             // get shortestPath
-            if (System.IO.Path.GetDirectoryName(data[i])!.Length < shortestPath.Length)
+            if ((System.IO.Path.GetDirectoryName(data[i]) ?? data[i]).Length < shortestPath.Length)
             {
-                shortestPath = System.IO.Path.GetDirectoryName(data[i])!;
+                shortestPath = System.IO.Path.GetDirectoryName(data[i]) ?? data[i];
             }
 
             if (Directory.Exists(data[i]))

@@ -41,7 +41,6 @@ public partial class Settings {
         Properties.User.Default.DeleteOriginalFile = rb;
         // Save writes the user-scoped settings to disk, so the choice survives a restart.
         Properties.User.Default.Save();
-        Properties.User.Default.Upgrade();
     }
 
     private void SliderValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -51,7 +50,6 @@ public partial class Settings {
         // Save settings to file instead of memory to save options persistent limited to user
         Properties.User.Default.CompressionLevel = value;
         Properties.User.Default.Save();
-        Properties.User.Default.Upgrade();
 
         CompressionLabel.Content = $"Compression level {value}";
     }
@@ -66,7 +64,6 @@ public partial class Settings {
         // Save settings to file instead of memory to save options persistent limited to user
         Properties.User.Default.CustomParameters = parameters;
         Properties.User.Default.Save();
-        Properties.User.Default.Upgrade();
 
         // Highlight select options
         bool isEmpty = string.IsNullOrEmpty(parameters);

@@ -1,8 +1,8 @@
 using FlacDrop.Classes;
 using Xunit;
 
-// Run.Flac looks for lib/flac.exe in the working folder, which is process-wide, and
-// FileResults.ProcessedFiles is one static list: no test runs beside another.
+// The working folder and lib/flac.exe are process-wide, and FileResults.ProcessedFiles is one
+// static list: no test runs beside another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FlacDrop.Tests;
@@ -58,12 +58,24 @@ public class RunTests
   }
 
   [Fact]
-  public void VersionProbeReturnsTheVersionText()
+  public void VersionProbeFindsTheEncoderFromAnyWorkingFolder()
   {
-    var result = Run.Flac("--version");
+    string workingFolder = Directory.GetCurrentDirectory();
+    var folder = Directory.CreateTempSubdirectory("FlacDrop");
+    try
+    {
+      Directory.SetCurrentDirectory(folder.FullName);
 
-    Assert.Equal(0, result.Item1);
-    Assert.StartsWith("flac ", result.Item2);
+      var result = Run.Flac("--version");
+
+      Assert.Equal(0, result.Item1);
+      Assert.StartsWith("flac ", result.Item2);
+    }
+    finally
+    {
+      Directory.SetCurrentDirectory(workingFolder);
+      folder.Delete(true);
+    }
   }
 
   [Fact]
@@ -86,12 +98,10 @@ public class RunTests
   [Fact]
   public void MissingEncoderGivesStatusMinusTwoWithTheExceptionText()
   {
-    string workingFolder = Directory.GetCurrentDirectory();
-    var folder = Directory.CreateTempSubdirectory("FlacDrop");
+    string flac = Path.Combine(AppContext.BaseDirectory, "lib/flac.exe");
+    File.Move(flac, flac + ".hidden");
     try
     {
-      Directory.SetCurrentDirectory(folder.FullName);
-
       var result = Run.Flac("--version");
 
       Assert.Equal(-2, result.Item1);
@@ -99,8 +109,7 @@ public class RunTests
     }
     finally
     {
-      Directory.SetCurrentDirectory(workingFolder);
-      folder.Delete(true);
+      File.Move(flac + ".hidden", flac);
     }
   }
 }

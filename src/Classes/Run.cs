@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 
 namespace FlacDrop.Classes;
 
@@ -16,7 +17,7 @@ internal class Run
       {
         StartInfo = new ProcessStartInfo()
         {
-          FileName = "lib/flac.exe", Arguments = Arguments, UseShellExecute = false, RedirectStandardOutput = true, WindowStyle = ProcessWindowStyle.Hidden, CreateNoWindow = true
+          FileName = Path.Combine(AppContext.BaseDirectory, "lib/flac.exe"), Arguments = Arguments, UseShellExecute = false, RedirectStandardOutput = true, WindowStyle = ProcessWindowStyle.Hidden, CreateNoWindow = true
         }
       };
 
