@@ -74,7 +74,7 @@ public partial class MainWindow
             EnableMenuItem(hSystemMenu, SC_CLOSE, MF_GRAYED);   // disable close button
 
             Models.SettingsWindow.Handle = new Settings();
-            Models.SettingsWindow.Handle!.Topmost = true;
+            Models.SettingsWindow.Handle.Topmost = true;
             Models.SettingsWindow.Handle.Closing += (s, e) =>
             {
                 // Clearing the handle lets the next click open a fresh settings window instead of

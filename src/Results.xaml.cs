@@ -12,14 +12,13 @@ public partial class Results : System.Windows.Window
         var sb = new System.Text.StringBuilder();
 
         // This is the compressed size as a share of the original. Example: 400 MB to 240 MB gives
-        // 60. The long factor keeps the multiplication in 64 bits, and the guard avoids dividing
-        // by zero when nothing succeeded.
+        // 60. The guard avoids dividing by zero when nothing succeeded.
         int percentage = Models.FileResults.OriginalSize > 0
-            ? (int)Math.Round((double)((long)100 * Models.FileResults.CompressedSize) / Models.FileResults.OriginalSize)
+            ? (int)Math.Round((double)(100 * Models.FileResults.CompressedSize) / Models.FileResults.OriginalSize)
             : 0;
 
         // Any nonzero flac exit status counts as an error.
-        sb.AppendLine($"{Models.FileResults.ProcessedFiles.Count} files processed with {Models.FileResults.ProcessedFiles.Where<Models.ProcessedFile>(n => n.Status != 0).ToArray().Length} errors.");
+        sb.AppendLine($"{Models.FileResults.ProcessedFiles.Count} files processed with {Models.FileResults.ProcessedFiles.Count(n => n.Status != 0)} errors.");
         sb.AppendLine($"Combined size of {Classes.Humanize.ToFileSize(Models.FileResults.OriginalSize)} compressed to {Classes.Humanize.ToFileSize(Models.FileResults.CompressedSize)} ({percentage}%)");
         sb.AppendLine();
 

@@ -10,7 +10,7 @@ internal class ErrorLog
     var ProcessedFiles = Models.FileResults.ProcessedFiles.Where(n => n.Status != 0);
 
     // No file is written when every entry succeeded.
-    if (ProcessedFiles.ToArray().Length > 0)
+    if (ProcessedFiles.Any())
     {
       StringBuilder log = new StringBuilder();
       DateTime CurrentDate = DateTime.Now;

@@ -37,7 +37,7 @@ public static class FileResults
         Status = status,
         OriginalSize = Classes.Humanize.ToFileSize(item.OriginalSize),
         CompressedSize = Classes.Humanize.ToFileSize(item.CompressedSize),
-        CompressionRatio = $"{(item.OriginalSize > 0 ? (int)Math.Round(100 * (double)item.CompressedSize / (double)item.OriginalSize) : 0)}%"
+        CompressionRatio = $"{(item.OriginalSize > 0 ? (int)Math.Round(100 * (double)item.CompressedSize / item.OriginalSize) : 0)}%"
       });
     }
 
