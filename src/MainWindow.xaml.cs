@@ -148,8 +148,8 @@ public partial class MainWindow
             {
                 // This collects every file in every subfolder. Only .wav and .aiff files are kept
                 // later, inside the worker.
-                string[] file = Directory.GetFiles(data[i], "*.*", SearchOption.AllDirectories);
-                fileCollection.AddRange(file);
+                string[] files = Directory.GetFiles(data[i], "*.*", SearchOption.AllDirectories);
+                fileCollection.AddRange(files);
             }
             else
             {

@@ -23,7 +23,7 @@ public partial class Results : System.Windows.Window
         sb.AppendLine();
 
         ResultText.Text = sb.ToString();
-        Results01.ItemsSource = Models.FileResults.TableOutput();
+        ResultsTable.ItemsSource = Models.FileResults.TableOutput();
     }
 
     private void DataGrid_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)

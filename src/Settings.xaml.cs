@@ -32,13 +32,13 @@ public partial class Settings {
         KEEP.IsChecked = (Properties.User.Default.DeleteOriginalFile == false);
     }
 
-    private void method_Checked(object sender, System.Windows.RoutedEventArgs e)
+    private void OriginalFile_Checked(object sender, System.Windows.RoutedEventArgs e)
     {
         // This depends on the x:Name in the XAML. Any button not named DELETE stores false.
-        var rb = (sender as RadioButton)!.Name == "DELETE"; // DELETE == true || KEEP == false
+        var deleteOriginalFile = (sender as RadioButton)!.Name == "DELETE"; // DELETE == true || KEEP == false
 
         // Save settings to file instead of memory to save options persistent limited to user
-        Properties.User.Default.DeleteOriginalFile = rb;
+        Properties.User.Default.DeleteOriginalFile = deleteOriginalFile;
         // Save writes the user-scoped settings to disk, so the choice survives a restart.
         Properties.User.Default.Save();
     }

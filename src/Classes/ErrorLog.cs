@@ -7,10 +7,10 @@ internal class ErrorLog
 {
   public static void Write(string Filename)
   {
-    var ProcessedFiles = Models.FileResults.ProcessedFiles.Where(n => n.Status != 0);
+    var FailedFiles = Models.FileResults.ProcessedFiles.Where(n => n.Status != 0);
 
     // No file is written when every entry succeeded.
-    if (ProcessedFiles.Any())
+    if (FailedFiles.Any())
     {
       StringBuilder log = new StringBuilder();
       DateTime CurrentDate = DateTime.Now;
@@ -19,7 +19,7 @@ internal class ErrorLog
       log.AppendLine($"FlacDrop error log {CurrentDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}");
       log.AppendLine();
 
-      foreach (Models.ProcessedFile item in ProcessedFiles)
+      foreach (Models.ProcessedFile item in FailedFiles)
       {
         log.AppendLine($"Path     : {item.Path}");
         log.AppendLine($"Filename : {item.Filename}");
